@@ -1,0 +1,9 @@
+using QuaneNex.Models;
+
+namespace QuaneNex.DataAccess.Repository.IRepository
+{
+	public interface IActionRepository : IRepository<FloorAction> 
+	{
+		void update(FloorAction obj);
+	}
+}

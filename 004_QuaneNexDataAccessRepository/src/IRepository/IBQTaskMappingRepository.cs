@@ -1,0 +1,9 @@
+using QuaneNex.Models;
+
+namespace QuaneNex.DataAccess.Repository.IRepository
+{
+    public interface IBQTaskMappingRepository : IRepository<BQTaskMapping>
+    {
+        void update(BQTaskMapping obj);
+    }
+}

@@ -1,0 +1,9 @@
+using QuaneNex.Models;
+
+namespace QuaneNex.DataAccess.Repository.IRepository
+{
+	public interface IDataPropertyRepository : IRepository<DataProperty>
+	{
+		void update(DataProperty obj);
+	}
+}

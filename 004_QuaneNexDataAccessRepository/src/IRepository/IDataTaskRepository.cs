@@ -1,0 +1,9 @@
+using QuaneNex.Models;
+
+namespace QuaneNex.DataAccess.Repository.IRepository
+{
+	public interface IDataTaskRepository : IRepository<DataTask>
+	{
+		void update(DataTask obj);
+	}
+}

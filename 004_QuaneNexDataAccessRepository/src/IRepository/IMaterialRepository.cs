@@ -1,0 +1,9 @@
+using QuaneNex.Models;
+
+namespace QuaneNex.DataAccess.Repository.IRepository
+{
+	public interface IMaterialRepository : IRepository<Material>
+	{
+		void update(Material obj);
+	}
+}

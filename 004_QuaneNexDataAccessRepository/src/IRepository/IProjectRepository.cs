@@ -1,0 +1,9 @@
+using QuaneNex.Models;
+
+namespace QuaneNex.DataAccess.Repository.IRepository
+{
+	public interface IProjectRepository : IRepository<NORVOBEXProject>
+	{
+		void Update(NORVOBEXProject obj);
+	}
+}

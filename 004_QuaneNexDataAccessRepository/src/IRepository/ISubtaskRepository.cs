@@ -1,0 +1,9 @@
+using QuaneNex.Models;
+
+namespace QuaneNex.DataAccess.Repository.IRepository
+{
+    public interface ISubtaskRepository : IRepository<Subtask>
+    {
+        void update(Subtask obj);
+    }
+}

@@ -1,0 +1,9 @@
+using QuaneNex.Models;
+
+namespace QuaneNex.DataAccess.Repository.IRepository
+{
+	public interface ITPropertyRepository : IRepository<TemplateProperty>
+	{
+		void update(TemplateProperty obj);
+	}
+}

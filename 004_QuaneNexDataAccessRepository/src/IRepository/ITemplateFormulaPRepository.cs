@@ -1,0 +1,9 @@
+using QuaneNex.Models;
+
+namespace QuaneNex.DataAccess.Repository.IRepository
+{
+	public interface ITemplateFormulaPRepository : IRepository<TemplateFormulaP>
+	{
+		void update(TemplateFormulaP obj);
+	}
+}

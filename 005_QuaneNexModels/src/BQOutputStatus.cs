@@ -1,0 +1,12 @@
+namespace QuaneNex.Models
+{
+    public enum BQOutputStatus
+    {
+        Draft,
+        InReview,
+        Final,
+        Approved,
+        Rejected,
+        Archived
+    }
+}
