@@ -7,7 +7,7 @@
  */
 using System;
 using QuaneNex.Models;
-using QuaneNex.Data;
+using QuaneNex.DataAccess.Data;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using Microsoft.EntityFrameworkCore;
@@ -28,6 +28,7 @@ public class ConstructionSheetReportService : IConstructionSheetReportService
         var subtask = _db.Subtasks
             .Include(s => s.ActionTask)
             .ThenInclude(a => a.FloorAction)
+            .ThenInclude(f => f.Floor)
             .FirstOrDefault(s => s.SubtaskId == subtaskId);
         if (subtask == null) throw new Exception("Subtask not found");
 
@@ -42,8 +43,8 @@ public class ConstructionSheetReportService : IConstructionSheetReportService
         {
             var ws = package.Workbook.Worksheets.Add("Construction Sheet");
 
-            var floorName = subtask.ActionTask.FloorAction.FloorName;
-            var actionName = subtask.ActionTask.FloorAction.ActionName;
+            var floorName = subtask.ActionTask.FloorAction.Floor.Name;
+            var actionName = subtask.ActionTask.FloorAction.Name;
 
             ws.Cells[1, 1].Value = $"Construction Sheet: {floorName} - {actionName}";
             ws.Cells[1, 1].Style.Font.Bold = true;

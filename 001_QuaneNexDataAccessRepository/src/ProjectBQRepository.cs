@@ -4,7 +4,7 @@
  */
 using QuaneNex.DataAccess.Repository.IRepository;
 using QuaneNex.Models;
-using QuaneNex.Data;
+using QuaneNex.DataAccess.Data;
 
 namespace QuaneNex.DataAccess.Repository
 {

@@ -5,8 +5,7 @@
 using QuaneNex.DataAccess.Repository.IRepository;
 using Microsoft.EntityFrameworkCore;
 using QuaneNex.Models;
-using QuaneNex.Utility;
-using QuaneNex.Data;
+using QuaneNex.DataAccess.Data;
 
 namespace QuaneNex.DataAccess.Repository
 {
@@ -20,7 +19,7 @@ namespace QuaneNex.DataAccess.Repository
 
         public void Update(NORVOBEXProject obj)
         {
-            _db.NORVOBEXProjects.Update(obj);
+            _db.Projects.Update(obj);
 
         }
     }

@@ -9,8 +9,7 @@
 using QuaneNex.DataAccess.Repository.IRepository;
 using Microsoft.EntityFrameworkCore;
 using QuaneNex.Models;
-using QuaneNex.Utility;
-using QuaneNex.Data;
+using QuaneNex.DataAccess.Data;
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;

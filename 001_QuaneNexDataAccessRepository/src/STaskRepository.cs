@@ -4,8 +4,7 @@
  */
 using QuaneNex.DataAccess.Repository.IRepository;
 using QuaneNex.Models;
-using QuaneNex.Utility;
-using QuaneNex.Data;
+using QuaneNex.DataAccess.Data;
 
 namespace QuaneNex.DataAccess.Repository
 {
@@ -18,7 +17,7 @@ namespace QuaneNex.DataAccess.Repository
         }
         public void update(ScheduleTask obj)
         {
-            _db.ScheduleTask.Update(obj);
+            _db.ScheduleTasks.Update(obj);
         }
     }
 }

@@ -10,7 +10,9 @@ using Microsoft.Extensions.Options;
 using Quartz;
 using Microsoft.AspNetCore.Identity.UI.Services;
 using QuaneNex.DataAccess.Repository.IRepository;
-using System.Net.Mail;
+using MailKit.Net.Smtp;
+using MimeKit;
+using MimeKit.Text;
 using System.Net.Http;
 using System.Linq;
 using System.Threading.Tasks;
@@ -22,16 +24,21 @@ namespace QuaneNex.DataAccess.Repository
 {
     public class SendReminderEmail : IJob
     {
+        private readonly IUnitOfWork _unitOfWork;
+        public SendReminderEmail(IUnitOfWork unitOfWork)
+        {
+            _unitOfWork = unitOfWork;
+        }
         public Task Execute(IJobExecutionContext context)
         {
             Task CompletedTask = Task.CompletedTask;
             var data = context.MergedJobDataMap;
             IUnitOfWork _unitOfWork = (IUnitOfWork)data["UnitOfWork"];
-            string projectId = (string)data["ProjectId"];
-            string floorId = (string)data["FloorId"];
+            int projectId = int.Parse((string)data["ProjectId"]);
+            int floorId = int.Parse((string)data["FloorId"]);
             // Where returns a materialised list, so the id match below runs in memory; the project
             // must have a floor with floorId, or floor is null when its name is read.
-            var floors = _unitOfWork.Floor.Where(x => x.ProjectId == projectId);
+            var floors = _unitOfWork.Floor.Where(x => x.NORVOBEXProjectId == projectId);
             var floor = floors.Where(x => x.FloorId == floorId).FirstOrDefault();
             string floorName = floor.FloorName;
 
@@ -45,7 +52,7 @@ namespace QuaneNex.DataAccess.Repository
             string fullUrl;
             string email = Constants.NORVOBEXEmail;
 
-            var action = _unitOfWork.Action.Get(x => x.ProjectId == projectId && x.FloorId == floorId && x.ActionTitle == "Data Input");
+            var action = _unitOfWork.Action.Get(x => x.Floor.NORVOBEXProjectId == projectId && x.FloorId == floorId && x.Name == "Data Input");
             var cnstrDue = action.ActionDueDate;
             // ActionDueDate must be a yyyy-MM-dd string; ParseExact throws FormatException
             // otherwise.
@@ -72,6 +79,284 @@ namespace QuaneNex.DataAccess.Repository
             response.EnsureSuccessStatusCode();
 
             return CompletedTask;
+        }
+
+        private void SendEmail()
+        {
+            int diffDays = 0;
+            IEnumerable<ScheduleTask> tasks = _unitOfWork.ScheduleTask.Where(u => u.IsEndDate == true);
+            if (tasks != null)
+            {
+                foreach (var item in tasks)
+                {
+                    if (item.EDate != null && item.Completion < 100)
+                    {
+                        try
+                        {
+                            TimeSpan? temp = null;
+                            temp = item.EDate - DateTime.Now;
+                            diffDays = temp.Value.Days;
+                            if (diffDays < 5)
+                            {
+                                var email = new MimeMessage();
+                                email.From.Add(new MailboxAddress("Project Reminder", "reminder@mail.example"));
+                                email.To.Add(new MailboxAddress("Manager", "manager@mail.example"));
+                                email.Subject = ("Deadline near for " + item.Name);
+                                if (diffDays > 1)
+                                {
+
+                                    email.Body = new TextPart(TextFormat.Html)
+                                    {
+                                        Text = "<p>" + "Deadline due in <strong>" + diffDays + " days</strong>" + "<br><br>"
+                    + "<br>" + "Deadline for " + item.Name + " is <strong>" + item.EDate + "</strong>"
+                    + "<br>" + "Action: " + _unitOfWork.Action.Get(u => u.ActionId == item.ActionId).Name
+                    + "<br>" + "Floor: " + _unitOfWork.Floor.Get(u => u.FloorId == item.FloorId).Name
+                    + "<br>" + "<strong>" + "Project: "
+                    +_unitOfWork.NORVOBEXProject.Get(u => u.Id == item.NORVOBEXProjectId).Name
+                    + "</strong>" + "</p>"
+                                 };
+
+                                }
+                                else if (diffDays < -1)
+                                {
+                                    email.Body = new TextPart(TextFormat.Html)
+                                    {
+                                        Text = "<p>" + "Deadline overdue by <strong>" + (diffDays * -1) + " days</strong>" + "<br><br>"
+                    + "<br>" + "Deadline for " + item.Name + " was <strong>" + item.EDate + "</strong>"
+                    + "<br>" + "Action: " + _unitOfWork.Action.Get(u => u.ActionId == item.ActionId).Name
+                    + "<br>" + "Floor: " + _unitOfWork.Floor.Get(u => u.FloorId == item.FloorId).Name
+                    + "<br>" + "<strong>" + "Project: "
+                    + _unitOfWork.NORVOBEXProject.Get(u => u.Id == item.NORVOBEXProjectId).Name
+                    + "</strong>" + "</p>"
+                                    };
+                                }
+                                else if (diffDays > -1 && diffDays < 2)
+                                {
+                                    email.Body = new TextPart(TextFormat.Html)
+                                    {
+                                        Text = "<p>" + "Deadline due in <strong>" + diffDays + " day</strong>" + "<br><br>"
+                    + "<br>" + "Deadline for " + item.Name + " was <strong>" + item.EDate + "</strong>"
+                    + "<br>" + "Action: " + _unitOfWork.Action.Get(u => u.ActionId == item.ActionId).Name
+                    + "<br>" + "Floor: " + _unitOfWork.Floor.Get(u => u.FloorId == item.FloorId).Name
+                    + "<br>" + "<strong>" + "Project: "
+                    + _unitOfWork.NORVOBEXProject.Get(u => u.Id == item.NORVOBEXProjectId).Name
+                    + "</strong>" + "</p>"
+                                    };
+
+                                }
+                                else
+                                {
+                                    email.Body = new TextPart(TextFormat.Html)
+                                    {
+                                        Text = "<p>" + "Deadline overdue by <strong>" + (diffDays * -1) + " day</strong>" + "<br><br>"
+                    + "<br>" + "Deadline for " + item.Name + " was <strong>" + item.EDate + "</strong>"
+                    + "<br>" + "Action: " + _unitOfWork.Action.Get(u => u.ActionId == item.ActionId).Name
+                    + "<br>" + "Floor: " + _unitOfWork.Floor.Get(u => u.FloorId == item.FloorId).Name
+                    + "<br>" + "<strong>" + "Project: "
+                    + _unitOfWork.NORVOBEXProject.Get(u => u.Id == item.NORVOBEXProjectId).Name
+                    + "</strong>" + "</p>"
+                                    };
+                                }
+
+
+
+                                try
+                                {
+                                    using (var smtp = new SmtpClient())
+                                    {
+                                        smtp.Connect("mail.example", 465, true);
+                                        smtp.Authenticate("reminder@mail.example", "<SMTP_PASSWORD>");
+                                        smtp.Send(email);
+                                        smtp.Disconnect(true);
+                                    }
+                                }
+                                catch (Exception) { }
+                            }
+                        }
+                        catch (Exception) { }
+                    }
+
+                }
+            }
+
+
+
+        }
+        private void Refresh_Calculations()
+        {
+            IEnumerable<ActionTask> TaskList = _unitOfWork.Task.GetAll();
+            if (TaskList != null)
+            { 
+                foreach (var item in TaskList)
+                {
+                    item.Material_Cost = 0;
+
+                    IEnumerable<Material> materialList = _unitOfWork.Material.GetAll();
+                    if (materialList != null)
+                    {
+                        foreach (var item2 in materialList)
+                        {
+                            if (item.TaskId == item2.TaskId)
+                            {
+                                item.Material_Cost = item.Material_Cost + (item2.Unit_Cost * item2.Qty);
+                            }
+
+                        }
+                    }
+
+                    _unitOfWork.Task.update(item);
+                    _unitOfWork.save();
+
+                }
+            }
+            
+
+            IEnumerable<FloorAction> ActionList = _unitOfWork.Action.GetAll();
+            if (ActionList != null)
+            {
+                foreach (var item in ActionList)
+                {
+                    item.A_Material_Cost = 0;
+                    var TaskList1 = _unitOfWork.Task.GetAll();
+                    if (TaskList1 != null)
+                    {
+                        foreach (var item2 in TaskList1)
+                        {
+                            if (item2.ActionId == item.ActionId)
+                            {
+                                item.A_Material_Cost = item.A_Material_Cost + item2.Material_Cost;
+
+                            }
+                        }
+                    }
+
+                    _unitOfWork.Action.update(item);
+                    _unitOfWork.save();
+                }
+            }
+            
+
+            IEnumerable<Floor> FloorList = _unitOfWork.Floor.GetAll();
+            if (FloorList != null)
+            {
+                foreach (var item in FloorList)
+                {
+                    item.F_Material_Cost = 0;
+                    var ActionList1 = _unitOfWork.Action.GetAll();
+                    if (ActionList1 != null)
+                    {
+                        foreach (var item2 in ActionList1)
+                        {
+                            if (item2.FloorId == item.FloorId)
+                            {
+                                item.F_Material_Cost = item.F_Material_Cost + item2.A_Material_Cost;
+
+                            }
+                        }
+                    }
+
+                    _unitOfWork.Floor.update(item);
+                    _unitOfWork.save();
+                }
+            }
+           
+
+            IEnumerable<NORVOBEXProject> ProjectList = _unitOfWork.NORVOBEXProject.GetAll();
+            if (ProjectList != null)
+            {
+                foreach (var item in ProjectList)
+                {
+                    item.P_Material_Cost = 0;
+                    var FloorList1 = _unitOfWork.Floor.GetAll();
+                    if (FloorList1 != null)
+                    {
+                        foreach (var item2 in FloorList1)
+                        {
+                            if (item2.NORVOBEXProjectId == item.Id)
+                            {
+                                item.P_Material_Cost = item.P_Material_Cost + item2.F_Material_Cost;
+
+                            }
+                        }
+                    }
+                    _unitOfWork.NORVOBEXProject.Update(item);
+                    _unitOfWork.save();
+                }
+            }
+            
+
+            IEnumerable<ScheduleTask> ScheduleTaskList = _unitOfWork.ScheduleTask.Where(u => u.IsEndDate == true);
+            if (ScheduleTaskList != null)
+            {
+                foreach (var etask in ScheduleTaskList)
+                {
+                    var currentTask = _unitOfWork.Task.Get(u => u.TaskId == etask.TaskId);
+                    if (currentTask != null)
+                    {
+
+                        etask.Completion = currentTask.Completion;
+                        var time = new TimeOnly(9, 0, 0);
+                        var argsSD = currentTask.SDate.Value.AddDays((int)currentTask.Duration);
+                        var argsSD2 = argsSD.ToDateTime(time);
+                        var time2 = new TimeOnly(17, 0, 0);
+                        var argsED = currentTask.SDate.Value.AddDays((int)currentTask.Duration);
+                        var argsED2 = argsED.ToDateTime(time2);
+
+                        etask.SDate = argsSD2;
+                        etask.EDate = argsED2;
+                        etask.Name = currentTask.Name;
+                        if (etask.Completion == 100)
+                        {
+                            _unitOfWork.ScheduleTask.Remove(etask);
+                            _unitOfWork.save();
+                        }
+                        else
+                        {
+                            _unitOfWork.ScheduleTask.update(etask);
+                            _unitOfWork.save();
+                        }
+
+
+
+                    }
+                }
+            }
+            
+
+            IEnumerable<ScheduleTask> ScheduleTaskList2 = _unitOfWork.ScheduleTask.Where(u => u.IsEndDate == false);
+            if (ScheduleTaskList2 != null)
+            {
+                foreach (var stask in ScheduleTaskList2)
+                {
+                    var currentTask = _unitOfWork.Task.Get(u => u.TaskId == stask.TaskId);
+                    if (currentTask != null)
+                    {
+
+                        stask.Completion = currentTask.Completion;
+                        var time = new TimeOnly(9, 0, 0);
+    
+                        var argsSD2 = currentTask.SDate.Value.ToDateTime(time);
+                        var time2 = new TimeOnly(17, 0, 0);
+                        
+                        var argsED2 = currentTask.SDate.Value.ToDateTime(time2);
+
+                        stask.SDate = argsSD2;
+                        stask.EDate = argsED2;
+                        stask.Name = currentTask.Name;
+                        if (stask.Completion == 100)
+                        {
+                            _unitOfWork.ScheduleTask.Remove(stask);
+                            _unitOfWork.save();
+                        }
+                        else
+                        {
+                            _unitOfWork.ScheduleTask.update(stask);
+                            _unitOfWork.save();
+                        }
+                    }
+                }
+            }
+
         }
     }
 }

@@ -4,8 +4,7 @@
  */
 using QuaneNex.DataAccess.Repository.IRepository;
 using QuaneNex.Models;
-using QuaneNex.Utility;
-using QuaneNex.Data;
+using QuaneNex.DataAccess.Data;
 
 namespace QuaneNex.DataAccess.Repository
 {

@@ -4,7 +4,7 @@
  */
 using QuaneNex.DataAccess.Repository.IRepository;
 using QuaneNex.Models;
-using QuaneNex.Data;
+using QuaneNex.DataAccess.Data;
 
 namespace QuaneNex.DataAccess.Repository
 {
@@ -17,7 +17,7 @@ namespace QuaneNex.DataAccess.Repository
         }
         public void update(TemplateFormulaP obj)
         {
-            _db.TemplateFormulaPs.Update(obj);
+            _db.TemplateFormulasP.Update(obj);
         }
     }
 }

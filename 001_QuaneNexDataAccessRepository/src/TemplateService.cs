@@ -6,7 +6,6 @@
  */
 using System;
 using System.Threading.Tasks;
-using QuaneNex.Utility;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using Microsoft.AspNetCore.Http;
@@ -68,10 +67,10 @@ namespace QuaneNex.DataAccess.Repository
             var byteData = stream.ToArray();
             var template = new ExcelTemplate
             {
-                Title = "NORVOBEX Excel Input Template",
+                Name = "NORVOBEX Excel Input Template",
                 Version = version,
-                AdminId = userId,
-                UploadedAt = DateTime.UtcNow,
+                UploadedBy = userId,
+                UploadedDate = DateTime.UtcNow,
                 FileContent = byteData
             };
             _unitOfWork.ExcelTemplate.Add(template);

@@ -22,4 +22,14 @@ public class Constants
     /// Gets or sets the mark-up applied to the base amount.
     /// </summary>
     public double? MarkUp { get; set; }
+
+    /// <summary>
+    /// Base address of the web front end that the reminder job posts to; set from the host's settings.
+    /// </summary>
+    public static string BaseURL { get; set; }
+
+    /// <summary>
+    /// Sender address that the reminder job hands to the front end; set from the host's settings.
+    /// </summary>
+    public static string NORVOBEXEmail { get; set; }
 }

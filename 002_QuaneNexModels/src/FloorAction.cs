@@ -49,4 +49,8 @@ public class FloorAction
     /// Gets or sets the material cost of the action.
     /// </summary>
     public double? A_Material_Cost { get; set; }
+    /// <summary>
+    /// Gets or sets the due date of the action as a yyyy-MM-dd string.
+    /// </summary>
+    public string? ActionDueDate { get; set; }
 }

@@ -6,6 +6,7 @@
  */
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
+using Microsoft.AspNetCore.Mvc.ModelBinding.Validation;
 
 namespace QuaneNex.Models
 {
@@ -28,6 +29,9 @@ namespace QuaneNex.Models
         public string EffectiveDisplayName => DisplayName ?? Name; // Returns DisplayName or Name if DisplayName is null
 
         public int ActionId { get; set; }
+        [ForeignKey("ActionId")]
+        [ValidateNever]
+        public FloorAction FloorAction { get; set; }
 
         [Display(Name = "CC")]
         public double? Material_Cost { get; set; }

@@ -29,5 +29,10 @@ namespace QuaneNex.Models
         /// User who uploaded the template
         /// </summary>
         public string? UploadedBy { get; set; }
+
+        /// <summary>
+        /// Version of the template, read from its cell A2
+        /// </summary>
+        public string? Version { get; set; }
     }
 }

@@ -12,6 +12,10 @@ namespace QuaneNex.Models
         [Required]
         public int TaskId { get; set; }
 
+        [ForeignKey("TaskId")]
+        [ValidateNever]
+        public ActionTask ActionTask { get; set; }
+
         [Required]
         public int ProjectId { get; set; }
 

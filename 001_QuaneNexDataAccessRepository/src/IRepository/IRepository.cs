@@ -12,7 +12,7 @@ namespace QuaneNex.DataAccess.Repository.IRepository
         IEnumerable<T> GetAll(string? includeProperties = null);
         Task<IEnumerable<T>> GetAllAsync(string? includeProperties = null);
         T Get(Expression<Func<T, bool>> filter, string? includeProperties = null);
-        Task<T> GetAsync(Expression<Func<T, bool>> filter, string? includeProperties = null);
+        Task<T?> GetAsync(Expression<Func<T, bool>> filter, string? includeProperties = null);
         IEnumerable<T> Where(Expression<Func<T, bool>> filter, string? includeProperties = null);
         Task<IEnumerable<T>> WhereAsync(Expression<Func<T, bool>> filter, string? includeProperties = null);
         void Add(T entity);

@@ -13,7 +13,7 @@ namespace QuaneNex.DataAccess.Repository.IRepository
         /// <summary>
         /// Returns a validity flag with a message, so callers can show why a file was rejected.
         /// </summary>
-        Task<(bool isValid, string message)> ValidateTemplate(IFormFile file);
+        Task<(bool IsValid, string ErrorMessage)> ValidateTemplate(IFormFile file);
         Task<ExcelTemplate> SaveTemplate(IFormFile file, string userId);
     }
 }

@@ -12,6 +12,10 @@ namespace QuaneNex.DataAccess.Data;
 
 public class ApplicationDbContext : IdentityDbContext<ApplicationUser>
 {
+    public ApplicationDbContext(DbContextOptions<ApplicationDbContext> options) : base(options)
+    {
+
+    }
     public DbSet<NORVOBEXProject> Projects { get; set; }
     public DbSet<Floor> Floors { get; set; }
     public DbSet<FloorAction> Actions { get; set; }
@@ -38,6 +42,7 @@ public class ApplicationDbContext : IdentityDbContext<ApplicationUser>
     public DbSet<TemplateFormulaP> TemplateFormulasP { get; set; }
     public DbSet<ScheduleTask> ScheduleTasks { get; set; }
     public DbSet<Subtask> Subtasks { get; set; }
+    public DbSet<TransactionSchedule> TransactionSchedules { get; set; }
     public DbSet<ExcelTemplate> ExcelTemplates { get; set; } 
     public DbSet<MappingBQProperty> MappingBQProperties { get; set; }
 
@@ -71,9 +76,19 @@ public class ApplicationDbContext : IdentityDbContext<ApplicationUser>
         
         // Configure BQTaskVariant cascade delete
         builder.Entity<BQTaskVariant>()
-            .HasOne(v => v.Task)
-            .WithMany()
-            .HasForeignKey(v => v.TaskId)
+            .HasOne(v => v.DataTask)
+            .WithMany(t => t.BQVariants)
+            .HasForeignKey(v => v.DataTaskId)
             .OnDelete(DeleteBehavior.Cascade);
+
+        // Seed Constants with initial record
+        builder.Entity<Constants>().HasData(
+            new Constants { ConstantsId = 1, MarkUp = 20.0 }
+        );
+
+        // Seed DataTemp with initial record
+        builder.Entity<DataTemp>().HasData(
+            new DataTemp { DataTempId = 1, Name = "FormSaveP", Value = 0 }
+        );
     }
 }

@@ -1,9 +1,0 @@
-using QuaneNex.Models;
-
-namespace QuaneNex.DataAccess.Repository.IRepository
-{
-	public interface IActionRepository : IRepository<FloorAction> 
-	{
-		void update(FloorAction obj);
-	}
-}

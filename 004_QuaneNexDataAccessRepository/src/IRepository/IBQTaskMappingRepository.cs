@@ -1,9 +1,0 @@
-using QuaneNex.Models;
-
-namespace QuaneNex.DataAccess.Repository.IRepository
-{
-    public interface IBQTaskMappingRepository : IRepository<BQTaskMapping>
-    {
-        void update(BQTaskMapping obj);
-    }
-}

@@ -1,9 +1,0 @@
-using QuaneNex.Models;
-
-namespace QuaneNex.DataAccess.Repository.IRepository
-{
-	public interface IDataActionRepository : IRepository<DataAction>
-	{
-		void update(DataAction obj);
-	}
-}

@@ -1,9 +1,0 @@
-using QuaneNex.Models;
-
-namespace QuaneNex.DataAccess.Repository.IRepository
-{
-	public interface IDataFloorRepository : IRepository<DataFloor>
-	{
-		void update(DataFloor obj);
-	}
-}

@@ -1,9 +1,0 @@
-using QuaneNex.Models;
-
-namespace QuaneNex.DataAccess.Repository.IRepository
-{
-	public interface IDataTaskRepository : IRepository<DataTask>
-	{
-		void update(DataTask obj);
-	}
-}

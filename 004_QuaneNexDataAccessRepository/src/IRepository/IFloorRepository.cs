@@ -1,9 +1,0 @@
-using QuaneNex.Models;
-
-namespace QuaneNex.DataAccess.Repository.IRepository
-{
-	public interface IFloorRepository : IRepository<Floor>
-	{
-		void update(Floor obj);
-	}
-}

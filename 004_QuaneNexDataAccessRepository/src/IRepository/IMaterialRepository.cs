@@ -1,9 +1,0 @@
-using QuaneNex.Models;
-
-namespace QuaneNex.DataAccess.Repository.IRepository
-{
-	public interface IMaterialRepository : IRepository<Material>
-	{
-		void update(Material obj);
-	}
-}

@@ -1,9 +1,0 @@
-using QuaneNex.Models;
-
-namespace QuaneNex.DataAccess.Repository.IRepository
-{
-	public interface IProjectRepository : IRepository<NORVOBEXProject>
-	{
-		void Update(NORVOBEXProject obj);
-	}
-}

@@ -1,9 +1,0 @@
-using QuaneNex.Models;
-
-namespace QuaneNex.DataAccess.Repository.IRepository
-{
-	public interface IPropertyRepository : IRepository<Property>
-	{
-		void Update(Property obj);
-	}
-}

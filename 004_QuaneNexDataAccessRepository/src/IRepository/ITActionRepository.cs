@@ -1,9 +1,0 @@
-using QuaneNex.Models;
-
-namespace QuaneNex.DataAccess.Repository.IRepository
-{
-	public interface ITActionRepository : IRepository<TemplateAction>
-	{
-		void update(TemplateAction obj);
-	}
-}

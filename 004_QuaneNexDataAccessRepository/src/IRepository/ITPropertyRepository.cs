@@ -1,9 +1,0 @@
-using QuaneNex.Models;
-
-namespace QuaneNex.DataAccess.Repository.IRepository
-{
-	public interface ITPropertyRepository : IRepository<TemplateProperty>
-	{
-		void update(TemplateProperty obj);
-	}
-}
