@@ -57,9 +57,9 @@ public class ReminderTests(TestDatabase database) : IClassFixture<TestDatabase>
         scheduler.ListenerManager.AddJobListener(done);
         await scheduler.Start();
         var job = JobBuilder.Create<SendReminderEmail>().Build();
-        job.JobDataMap.Put("UnitOfWork", unitOfWork);
-        job.JobDataMap.Put("ProjectId", projectId.ToString());
-        job.JobDataMap.Put("FloorId", floorId.ToString());
+        job.JobDataMap["UnitOfWork"] = unitOfWork;
+        job.JobDataMap["ProjectId"] = projectId.ToString();
+        job.JobDataMap["FloorId"] = floorId.ToString();
         await scheduler.ScheduleJob(job, TriggerBuilder.Create().StartNow().Build());
         var error = await done.Done.Task.WaitAsync(TimeSpan.FromSeconds(30));
         await scheduler.Shutdown();
