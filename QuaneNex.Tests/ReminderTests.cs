@@ -4,31 +4,11 @@ using QuaneNex.DataAccess.Repository;
 using QuaneNex.Models;
 using Quartz;
 using Quartz.Impl;
-using Quartz.Spi;
 
 namespace QuaneNex.Tests;
 
 public class ReminderTests(TestDatabase database) : IClassFixture<TestDatabase>
 {
-    sealed class Factory(UnitOfWork unitOfWork) : IJobFactory
-    {
-        public IJob NewJob(TriggerFiredBundle bundle, IScheduler scheduler) => new SendReminderEmail(unitOfWork);
-        public void ReturnJob(IJob job) { }
-    }
-
-    sealed class Listener : IJobListener
-    {
-        public TaskCompletionSource<JobExecutionException?> Done { get; } = new();
-        public string Name => "done";
-        public Task JobToBeExecuted(IJobExecutionContext context, CancellationToken token = default) => Task.CompletedTask;
-        public Task JobExecutionVetoed(IJobExecutionContext context, CancellationToken token = default) => Task.CompletedTask;
-        public Task JobWasExecuted(IJobExecutionContext context, JobExecutionException? error, CancellationToken token = default)
-        {
-            Done.TrySetResult(error);
-            return Task.CompletedTask;
-        }
-    }
-
     // Runs the job once with Quartz against a receiver on this machine answering with the given status.
     async Task<(JobExecutionException? Error, NameValueCollectionView? Query)> RunJob(int projectId, int floorId, HttpStatusCode status)
     {
@@ -52,8 +32,8 @@ public class ReminderTests(TestDatabase database) : IClassFixture<TestDatabase>
 
         var unitOfWork = new UnitOfWork(database.NewContext());
         var scheduler = await new StdSchedulerFactory(new System.Collections.Specialized.NameValueCollection { ["quartz.scheduler.instanceName"] = Guid.NewGuid().ToString() }).GetScheduler();
-        scheduler.JobFactory = new Factory(unitOfWork);
-        var done = new Listener();
+        scheduler.JobFactory = new ReminderJobFactory(unitOfWork);
+        var done = new ReminderListener();
         scheduler.ListenerManager.AddJobListener(done);
         await scheduler.Start();
         var job = JobBuilder.Create<SendReminderEmail>().Build();
@@ -61,7 +41,7 @@ public class ReminderTests(TestDatabase database) : IClassFixture<TestDatabase>
         job.JobDataMap["ProjectId"] = projectId.ToString();
         job.JobDataMap["FloorId"] = floorId.ToString();
         await scheduler.ScheduleJob(job, TriggerBuilder.Create().StartNow().Build());
-        var error = await done.Done.Task.WaitAsync(TimeSpan.FromSeconds(30));
+        var error = await done.Result.Task.WaitAsync(TimeSpan.FromSeconds(30));
         await scheduler.Shutdown();
         return (error, received.IsCompleted ? await received : null);
     }
