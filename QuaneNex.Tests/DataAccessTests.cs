@@ -72,6 +72,12 @@ public class DataAccessTests(TestDatabase database) : IClassFixture<TestDatabase
         Assert.Contains(await reader.TemplateTask.GetAllAsync(), t => t.Name == "Template slab");
         var item = Assert.Single(await reader.BQItem.WhereAsync(i => i.Section.BQTemplateId == template.BQTemplateId, "Section.Template"));
         Assert.Equal("Standard BQ", item.Section.Template.Name);
+        reader.BQTaskMapping.Add(new BQTaskMapping { BQItemId = item.BQItemId, TaskId = subtask.TaskId });
+        reader.BQPropertyMapping.Add(new BQPropertyMapping { BQItemId = item.BQItemId, TaskId = subtask.TaskId, PropertyId = (await reader.Property.WhereAsync(p => p.TaskId == subtask.TaskId)).Single().PropertyId });
+        reader.save();
+        var mappings = new UnitOfWork(database.NewContext());
+        Assert.Equal("Slab", (await mappings.BQTaskMapping.GetAsync(m => m.BQItemId == item.BQItemId, "Task"))!.Task.Name);
+        Assert.Equal("Slab", (await mappings.BQPropertyMapping.GetAsync(m => m.BQItemId == item.BQItemId, "Task"))!.Task.Name);
 
         reader.BQItem.RemoveRange(await reader.BQItem.WhereAsync(i => i.BQItemId == item.BQItemId));
         reader.save();

@@ -125,7 +125,7 @@ namespace QuaneNex.Models
         [ValidateNever]
         public virtual BQItem BQItem { get; set; }
         
-        [ForeignKey("DataTaskId")]
+        [ForeignKey("TaskId")]
         [ValidateNever]
         public virtual ActionTask Task { get; set; }
     }
@@ -155,7 +155,7 @@ namespace QuaneNex.Models
         [ValidateNever]
         public virtual BQItem BQItem { get; set; }
         
-        [ForeignKey("DataTaskId")]
+        [ForeignKey("TaskId")]
         [ValidateNever]
         public virtual ActionTask Task { get; set; }
         
