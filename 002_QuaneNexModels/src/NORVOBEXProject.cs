@@ -68,7 +68,7 @@ public class NORVOBEXProject
     /// Gets or sets the user id.
     /// </summary>
     [Display(Name = "User")]
-    [ForeignKey("UserId")]    
+    [ForeignKey("User")]    
     public string? UserId { get; set; }
 
     /// <summary>
