@@ -52,13 +52,16 @@ public class ReminderTests(TestDatabase database) : IClassFixture<TestDatabase>
     public async Task JobPostsTheFloorsReminder()
     {
         var subtask = TestDatabase.AddSubtask(new UnitOfWork(database.NewContext()), DateTime.Today.AddDays(3).ToString("yyyy-MM-dd"));
-        var action = new UnitOfWork(database.NewContext()).Task.Get(t => t.TaskId == subtask.TaskId, "FloorAction").FloorAction;
+        var reader = new UnitOfWork(database.NewContext());
+        var action = reader.Task.Get(t => t.TaskId == subtask.TaskId, "FloorAction.Floor").FloorAction;
+        action.Floor.Name = "Level 1 & 2 #B";
+        reader.save();
 
         var (error, query) = await RunJob(subtask.ProjectId, action.FloorId, HttpStatusCode.OK);
 
         Assert.Null(error);
         Assert.Equal("/api/Account/DataReminderEmail", query!.Path);
-        Assert.Equal((subtask.ProjectId.ToString(), action.FloorId.ToString(), "reminder@localhost", "NORVOBEX Reminder: [Level 1] data form filling"),
+        Assert.Equal((subtask.ProjectId.ToString(), action.FloorId.ToString(), "reminder@localhost", "NORVOBEX Reminder: [Level 1 & 2 #B] data form filling"),
             (query.Values["ProjectId"], query.Values["FloorId"], query.Values["FromEmail"], query.Values["Subject"]));
         Assert.Contains("There are 3 days to go", query.Values["Body"]);
     }

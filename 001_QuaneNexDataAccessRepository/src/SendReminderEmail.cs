@@ -42,8 +42,7 @@ namespace QuaneNex.DataAccess.Repository
             var floor = floors.Where(x => x.FloorId == floorId).FirstOrDefault();
             string floorName = floor.FloorName;
 
-            HttpClient _httpClient;
-            _httpClient = new HttpClient();
+            using HttpClient _httpClient = new HttpClient();
             //define variables used in URL query 
             string dataReminderUri = "/api/Account/DataReminderEmail";
             string queryString = "";
@@ -71,11 +70,11 @@ namespace QuaneNex.DataAccess.Repository
                                    $"If no response is received, we will assume the data is ready and proceed to schedule generation.<br>" +
                                    $"NORVOBEX management System<br>";
 
-            queryString = $"ProjectId={projectId}&FloorId={floorId}&FromEmail={email}&Subject={direct_report}&Body={direct_body_message}";
+            queryString = $"ProjectId={projectId}&FloorId={floorId}&FromEmail={Uri.EscapeDataString(email)}&Subject={Uri.EscapeDataString(direct_report)}&Body={Uri.EscapeDataString(direct_body_message)}";
             fullUrl = $"{apiUrl}?{queryString}";
 
             // Blocks the job thread until the endpoint answers.
-            var response = _httpClient.PostAsync(fullUrl, null).GetAwaiter().GetResult();
+            using var response = _httpClient.PostAsync(fullUrl, null).GetAwaiter().GetResult();
             response.EnsureSuccessStatusCode();
 
             return CompletedTask;
@@ -165,7 +164,7 @@ namespace QuaneNex.DataAccess.Repository
                                     using (var smtp = new SmtpClient())
                                     {
                                         smtp.Connect("mail.example", 465, true);
-                                        smtp.Authenticate("reminder@mail.example", "<SMTP_PASSWORD>");
+                                        smtp.Authenticate("reminder@mail.example", Constants.SmtpPassword);
                                         smtp.Send(email);
                                         smtp.Disconnect(true);
                                     }

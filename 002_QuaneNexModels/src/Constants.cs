@@ -32,4 +32,9 @@ public class Constants
     /// Sender address that the reminder job hands to the front end; set from the host's settings.
     /// </summary>
     public static string NORVOBEXEmail { get; set; }
+
+    /// <summary>
+    /// Password of the reminder mail account; set from the host's settings.
+    /// </summary>
+    public static string SmtpPassword { get; set; }
 }
