@@ -68,12 +68,12 @@ public class DataAccessTests(TestDatabase database) : IClassFixture<TestDatabase
         reader.save();
         Assert.Equal(12, (await new UnitOfWork(database.NewContext()).Material.GetAsync(m => m.MaterialId == material.MaterialId))!.Actual_Qty);
 
-        Assert.Single(await reader.Property.WhereAsync(p => p.TaskId == subtask.TaskId));
+        var property = Assert.Single(await reader.Property.WhereAsync(p => p.TaskId == subtask.TaskId));
         Assert.Contains(await reader.TemplateTask.GetAllAsync(), t => t.Name == "Template slab");
         var item = Assert.Single(await reader.BQItem.WhereAsync(i => i.Section.BQTemplateId == template.BQTemplateId, "Section.Template"));
         Assert.Equal("Standard BQ", item.Section.Template.Name);
         reader.BQTaskMapping.Add(new BQTaskMapping { BQItemId = item.BQItemId, TaskId = subtask.TaskId });
-        reader.BQPropertyMapping.Add(new BQPropertyMapping { BQItemId = item.BQItemId, TaskId = subtask.TaskId, PropertyId = (await reader.Property.WhereAsync(p => p.TaskId == subtask.TaskId)).Single().PropertyId });
+        reader.BQPropertyMapping.Add(new BQPropertyMapping { BQItemId = item.BQItemId, TaskId = subtask.TaskId, PropertyId = property.PropertyId });
         reader.save();
         var mappings = new UnitOfWork(database.NewContext());
         Assert.Equal("Slab", (await mappings.BQTaskMapping.GetAsync(m => m.BQItemId == item.BQItemId, "Task"))!.Task.Name);
