@@ -31,53 +31,47 @@ namespace QuaneNex.DataAccess.Repository
         }
         public Task Execute(IJobExecutionContext context)
         {
-            Task CompletedTask = Task.CompletedTask;
             var data = context.MergedJobDataMap;
-            IUnitOfWork _unitOfWork = (IUnitOfWork)data["UnitOfWork"];
+            IUnitOfWork unitOfWork = (IUnitOfWork)data["UnitOfWork"];
             int projectId = int.Parse((string)data["ProjectId"]);
             int floorId = int.Parse((string)data["FloorId"]);
             // Where returns a materialised list, so the id match below runs in memory; the project
             // must have a floor with floorId, or floor is null when its name is read.
-            var floors = _unitOfWork.Floor.Where(x => x.NORVOBEXProjectId == projectId);
+            var floors = unitOfWork.Floor.Where(x => x.NORVOBEXProjectId == projectId);
             var floor = floors.Where(x => x.FloorId == floorId).FirstOrDefault();
             string floorName = floor.FloorName;
 
-            using HttpClient _httpClient = new HttpClient();
+            using HttpClient httpClient = new HttpClient();
             //define variables used in URL query 
             string dataReminderUri = "/api/Account/DataReminderEmail";
-            string queryString = "";
-            string BaseURL = Constants.BaseURL;
-            string apiUrl = $"{BaseURL}{dataReminderUri}";
-            string fullUrl;
+            string apiUrl = $"{Constants.BaseURL}{dataReminderUri}";
             string email = Constants.NORVOBEXEmail;
 
-            var action = _unitOfWork.Action.Get(x => x.Floor.NORVOBEXProjectId == projectId && x.FloorId == floorId && x.Name == "Data Input");
-            var cnstrDue = action.ActionDueDate;
+            var action = unitOfWork.Action.Get(x => x.Floor.NORVOBEXProjectId == projectId && x.FloorId == floorId && x.Name == "Data Input");
             // ActionDueDate must be a yyyy-MM-dd string; ParseExact throws FormatException
             // otherwise.
-            DateTime cnstr_due = DateTime.ParseExact(cnstrDue, "yyyy-MM-dd", null);
+            DateTime dueDate = DateTime.ParseExact(action.ActionDueDate, "yyyy-MM-dd", null);
             // Both dates are at midnight, so the difference is a whole number of days: a due date
             // three days ahead gives 3, today gives 0, and a past date gives a negative count.
             var today = DateTime.Now.Date;
 
             // Calculate the number of days
-            int daysLeft = (cnstr_due - today).Days;
-            string direct_report;
-            direct_report = $"NORVOBEX Reminder: [{floorName}] data form filling";
-            var direct_body_message = $"Site Team,<br>" +
+            int daysLeft = (dueDate - today).Days;
+            string subject = $"NORVOBEX Reminder: [{floorName}] data form filling";
+            var body = $"Site Team,<br>" +
                                    $"There are {daysLeft} days to go until the due date ({action.ActionDueDate}) for returning the quantity survey.<br>" +
                                    $"Please confirm thatyou are making progress by replying 'yes'! " +
                                    $"If no response is received, we will assume the data is ready and proceed to schedule generation.<br>" +
                                    $"NORVOBEX management System<br>";
 
-            queryString = $"ProjectId={projectId}&FloorId={floorId}&FromEmail={Uri.EscapeDataString(email)}&Subject={Uri.EscapeDataString(direct_report)}&Body={Uri.EscapeDataString(direct_body_message)}";
-            fullUrl = $"{apiUrl}?{queryString}";
+            string queryString = $"ProjectId={projectId}&FloorId={floorId}&FromEmail={Uri.EscapeDataString(email)}&Subject={Uri.EscapeDataString(subject)}&Body={Uri.EscapeDataString(body)}";
+            string fullUrl = $"{apiUrl}?{queryString}";
 
             // Blocks the job thread until the endpoint answers.
-            using var response = _httpClient.PostAsync(fullUrl, null).GetAwaiter().GetResult();
+            using var response = httpClient.PostAsync(fullUrl, null).GetAwaiter().GetResult();
             response.EnsureSuccessStatusCode();
 
-            return CompletedTask;
+            return Task.CompletedTask;
         }
 
         private void SendEmail()
@@ -92,9 +86,7 @@ namespace QuaneNex.DataAccess.Repository
                     {
                         try
                         {
-                            TimeSpan? temp = null;
-                            temp = item.EDate - DateTime.Now;
-                            diffDays = temp.Value.Days;
+                            diffDays = (item.EDate - DateTime.Now).Value.Days;
                             if (diffDays < 5)
                             {
                                 var email = new MimeMessage();
@@ -295,14 +287,11 @@ namespace QuaneNex.DataAccess.Repository
 
                         etask.Completion = currentTask.Completion;
                         var time = new TimeOnly(9, 0, 0);
-                        var argsSD = currentTask.SDate.Value.AddDays((int)currentTask.Duration);
-                        var argsSD2 = argsSD.ToDateTime(time);
+                        var endDay = currentTask.SDate.Value.AddDays((int)currentTask.Duration);
                         var time2 = new TimeOnly(17, 0, 0);
-                        var argsED = currentTask.SDate.Value.AddDays((int)currentTask.Duration);
-                        var argsED2 = argsED.ToDateTime(time2);
 
-                        etask.SDate = argsSD2;
-                        etask.EDate = argsED2;
+                        etask.SDate = endDay.ToDateTime(time);
+                        etask.EDate = endDay.ToDateTime(time2);
                         etask.Name = currentTask.Name;
                         if (etask.Completion == 100)
                         {
@@ -333,14 +322,10 @@ namespace QuaneNex.DataAccess.Repository
 
                         stask.Completion = currentTask.Completion;
                         var time = new TimeOnly(9, 0, 0);
-    
-                        var argsSD2 = currentTask.SDate.Value.ToDateTime(time);
                         var time2 = new TimeOnly(17, 0, 0);
-                        
-                        var argsED2 = currentTask.SDate.Value.ToDateTime(time2);
 
-                        stask.SDate = argsSD2;
-                        stask.EDate = argsED2;
+                        stask.SDate = currentTask.SDate.Value.ToDateTime(time);
+                        stask.EDate = currentTask.SDate.Value.ToDateTime(time2);
                         stask.Name = currentTask.Name;
                         if (stask.Completion == 100)
                         {
