@@ -55,7 +55,6 @@ public class DataTask
     /// <summary>Gets or sets the BQ rate variant for this data-task.</summary>
     public double? BQRate { get; set; }
 
-    // NEW variants
     [ValidateNever]
     public virtual ICollection<BQTaskVariant>? BQVariants { get; set; }
 }

@@ -29,12 +29,11 @@ public class FloorAction
     /// </summary>
     [Display(Name = "Display Action Name")]
     public string? DisplayNameA { get; set; }
-    // Helper đọc tên hiển thị
-    [NotMapped]
     /// <summary>
     /// Gets the effective display name for the action, returning the custom display name if set; otherwise, returns the
     /// default name.
     /// </summary>
+    [NotMapped]
     public string EffectiveDisplayNameA => string.IsNullOrWhiteSpace(DisplayNameA) ? Name : DisplayNameA!;
     /// <summary>
     /// Gets or sets the identifier for the floor associated with this instance.
